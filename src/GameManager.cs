@@ -1,0 +1,5 @@
+public class GameManager
+{
+    public CombatDescription CombatDescription;
+    public MonsterProfiles MonsterProfiles = new MonsterProfiles();
+}

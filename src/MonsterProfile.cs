@@ -1,0 +1,5 @@
+public class MonsterProfile
+{
+    public string Name;
+    public MonsterStats GetEnemyStats => new MonsterStats { Name = Name };
+}

@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+public class MonsterProfiles : List<MonsterProfile>
+{
+    public MonsterProfile Get(string name)
+    {
+        return Find(p => p.Name == name);
+    }
+}

@@ -1,0 +1,4 @@
+public class Singleton<T> where T : new()
+{
+    public static T Instance { get; } = new T();
+}
